@@ -119,7 +119,7 @@ namespace WpfApplication1
             {
                 var fromAirport = this.Airports[random.Next(0, 8)];
                 Airport toAirport = this.Airports[random.Next(0, 8)];
-                var randBrush = new SolidColorBrush(Color.FromArgb((byte)255, (byte)random.Next(0, 255), (byte)random.Next(0, 255), (byte)random.Next(0, 255)));
+                var randBrush = new SolidColorBrush(Color.FromArgb(255, (byte)random.Next(0, 255), (byte)random.Next(0, 255), (byte)random.Next(0, 255)));
                 var randomFlight = new FlightPath(fromAirport, toAirport) { FlightPathColor = randBrush };
                 if (fromAirport != toAirport && !Flights.Contains(randomFlight))
                 {
