@@ -117,8 +117,8 @@ namespace WpfApplication1
             Random random = new Random();
             while (this.Flights.Count <= 11)
             {
-                var fromAirport = this.Airports[random.Next(0, 8)];
-                Airport toAirport = this.Airports[random.Next(0, 8)];
+                var fromAirport = this.Airports[random.Next(0, this.Airports.Count)];
+                Airport toAirport = this.Airports[random.Next(0, this.Airports.Count)];
                 var randBrush = new SolidColorBrush(Color.FromArgb(255, (byte)random.Next(0, 255), (byte)random.Next(0, 255), (byte)random.Next(0, 255)));
                 var randomFlight = new FlightPath(fromAirport, toAirport) { FlightPathColor = randBrush };
                 if (fromAirport != toAirport && !Flights.Contains(randomFlight))
