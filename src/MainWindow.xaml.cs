@@ -9,7 +9,6 @@ namespace WpfApplication1
     using System.Windows.Documents;
     using System.Windows.Media;
     using Telerik.Windows.Controls.Map;
-    using WpfApplication1;
     
     /// <summary>
     /// Interaction logic for MainWindow.xaml
